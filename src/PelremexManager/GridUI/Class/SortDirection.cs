@@ -1,0 +1,7 @@
+namespace Pelremex.Entities.Basic.UI.Grid
+{
+    public enum SortDirection
+    {
+        None, Ascending, Descending
+    }
+}

@@ -14,7 +14,7 @@ namespace Pelremex.Entities.Basic.Static.Extensions
                 case 2:
                     return date.ToShortDateString() + " " + date.ToString("hh:mm tt").ToUpper();
                 default:
-                    return date.ToString().ToUpper();
+                    return string.IsNullOrEmpty(format) ? date.ToString().ToUpper() : date.ToString(format);
             }
         }
         public static string DateString(this DateTime? date, int formatType = 0, string format = null, bool toLocalTime = false)
@@ -34,12 +34,12 @@ namespace Pelremex.Entities.Basic.Static.Extensions
 
         public static string DateStringLocalTime(this DateTimeOffset date, int formatType = 0, string format = null)
         {
-            return date.DateTime.DateString(formatType, format, true);
+            return date.UtcDateTime.DateString(formatType, format, true);
         }
         public static string DateStringLocalTime(this DateTimeOffset? date, int formatType = 0, string format = null)
         {
             if (date == null) return null;
-            return date.Value.DateTime.DateString(formatType, format, true);
+            return date.Value.UtcDateTime.DateString(formatType, format, true);
         }
     }
 }

@@ -26,7 +26,7 @@ public class JobTests
         public Node Next;
         public List<Node> Children = new();
         public int[,] Grid = { { 1, 2 }, { 3, 4 } };
-        public Node[][] Jagged;
+        public Node[,] Pairs;
     }
 
     [Fact]
@@ -125,13 +125,13 @@ public class JobTests
         var b = new Node { Name = "b", Next = a };
         a.Next = b;
         a.Children.Add(b);
-        a.Jagged = new[] { new[] { b } };
+        a.Pairs = new[,] { { b, a }, { a, b } };
         Node copy = a.DeepClone();
         Assert.NotSame(a, copy);
         Assert.NotSame(b, copy.Next);
         Assert.Same(copy, copy.Next.Next);
         Assert.Same(copy.Next, copy.Children[0]);
-        Assert.Same(copy.Next, copy.Jagged[0][0]);
+        Assert.Equal(new[] { copy.Next, copy, copy, copy.Next }, copy.Pairs.Cast<Node>());
         Assert.NotSame(a.Children, copy.Children);
         Assert.NotSame(a.Grid, copy.Grid);
         Assert.Equal(a.Grid, copy.Grid);

@@ -27,6 +27,7 @@ public class JobTests
         public List<Node> Children = new();
         public int[,] Grid = { { 1, 2 }, { 3, 4 } };
         public Node[,] Pairs;
+        public override int GetHashCode() => Name.GetHashCode();
     }
 
     [Fact]
@@ -107,6 +108,8 @@ public class JobTests
         Assert.Equal(new[] { "Ana", "Beto", "Carla", "Dora", "Eva" }, ascending.Select(r => r.Name));
         var resorted = Rows().OrderBy(r => r.Age).SortList("{\"ColumnSort\":\"Name\",\"SortDirection\":2}");
         Assert.Equal(new[] { "Eva", "Dora" }, resorted.Paginate(new GridInfo { Page = 1, PageSize = 2 }).Select(r => r.Name));
+        // The key is a plain property read, which a database query provider can translate
+        Assert.All(new[] { ascending.Expression, resorted.Expression }, e => Assert.Contains("x => Convert(x.Name, Object)", e.ToString()));
     }
 
     [Fact]
@@ -135,6 +138,10 @@ public class JobTests
         Assert.NotSame(a.Children, copy.Children);
         Assert.NotSame(a.Grid, copy.Grid);
         Assert.Equal(a.Grid, copy.Grid);
+        var ring = new Node[1, 1];
+        ring[0, 0] = new Node { Pairs = ring };
+        var ringCopy = ring.DeepClone();
+        Assert.Same(ringCopy, ringCopy[0, 0].Pairs);
     }
 
     [Fact]

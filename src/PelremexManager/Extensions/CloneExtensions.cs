@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 namespace Pelremex.Entities.Basic.Static.Extensions
 {
     public static class CloneExtensions
@@ -24,6 +25,7 @@ namespace Pelremex.Entities.Basic.Static.Extensions
             if (visited.ContainsKey(originalObject)) return visited[originalObject];
             if (typeof(Delegate).IsAssignableFrom(typeToReflect)) return null;
             var cloneObject = CloneMethod.Invoke(originalObject, null);
+            visited.Add(originalObject, cloneObject);
             if (typeToReflect.IsArray)
             {
                 if (!IsPrimitive(typeToReflect.GetElementType()))
@@ -32,7 +34,6 @@ namespace Pelremex.Entities.Basic.Static.Extensions
                     clonedArray.ForEach((array, indices) => array.SetValue(InternalClone(clonedArray.GetValue(indices), visited), indices));
                 }
             }
-            visited.Add(originalObject, cloneObject);
             CloneFields(originalObject, visited, cloneObject, typeToReflect);
             RecursiveCloneBaseTypePrivateFields(originalObject, visited, cloneObject, typeToReflect);
             return cloneObject;
@@ -73,7 +74,7 @@ namespace Pelremex.Entities.Basic.Static.Extensions
         public override int GetHashCode(object obj)
         {
             if (obj == null) return 0;
-            return obj.GetHashCode();
+            return RuntimeHelpers.GetHashCode(obj);
         }
     }
     public static class ArrayExtensions

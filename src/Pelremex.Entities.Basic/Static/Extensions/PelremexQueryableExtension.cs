@@ -26,13 +26,15 @@ namespace Pelremex.Entities.Basic.Static.Extensions
                     if (sortInfo != null)
                     {
                         var propertyInfo = typeof(T).GetProperty(sortInfo.ColumnSort) ?? throw new ArgumentException("La propiedad " + sortInfo.ColumnSort + " no existe en el tipo " + typeof(T).Name);
+                        var parameter = Expression.Parameter(typeof(T), "x");
+                        var keySelector = Expression.Lambda<Func<T, object>>(Expression.Convert(Expression.Property(parameter, propertyInfo), typeof(object)), parameter);
                         if (sortInfo.SortDirection == SortDirection.Ascending)
                         {
-                            return list.OrderBy(x => propertyInfo.GetValue(x));
+                            return list.OrderBy(keySelector);
                         }
                         else if (sortInfo.SortDirection == SortDirection.Descending)
                         {
-                            return list.OrderByDescending(x => propertyInfo.GetValue(x));
+                            return list.OrderByDescending(keySelector);
                         }
                     }
                 }
@@ -51,13 +53,15 @@ namespace Pelremex.Entities.Basic.Static.Extensions
                     if (sortInfo != null)
                     {
                         var propertyInfo = typeof(T).GetProperty(sortInfo.ColumnSort) ?? throw new ArgumentException("La propiedad " + sortInfo.ColumnSort + " no existe en el tipo " + typeof(T).Name);
+                        var parameter = Expression.Parameter(typeof(T), "x");
+                        var keySelector = Expression.Lambda<Func<T, object>>(Expression.Convert(Expression.Property(parameter, propertyInfo), typeof(object)), parameter);
                         if (sortInfo.SortDirection == SortDirection.Ascending)
                         {
-                            return list.OrderBy(x => propertyInfo.GetValue(x));
+                            return list.OrderBy(keySelector);
                         }
                         else if (sortInfo.SortDirection == SortDirection.Descending)
                         {
-                            return list.OrderByDescending(x => propertyInfo.GetValue(x));
+                            return list.OrderByDescending(keySelector);
                         }
                     }
                 }

@@ -10,9 +10,9 @@ using Xunit;
 
 namespace Pelremex.Entities.Basic.Tests;
 
-public class JobTests
+public class EntitiesAndExtensionsTests
 {
-    public JobTests() => CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
+    public EntitiesAndExtensionsTests() => CultureInfo.CurrentCulture = CultureInfo.InvariantCulture;
 
     public class Row
     {

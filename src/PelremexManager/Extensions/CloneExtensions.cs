@@ -40,7 +40,6 @@ namespace Pelremex.Entities.Basic.Static.Extensions
         }
         public static bool IsPrimitive(this Type type)
         {
-            TimeZoneInfo.GetSystemTimeZones();
             if (type == typeof(String)) return true;
             return (type.IsValueType & type.IsPrimitive);
         }

@@ -24,7 +24,7 @@ public static class Auxiliar
     /// <returns></returns>
     public static double ConvertByteToMB(this long bytes)
     {
-        return Math.Round((double)(bytes / 1024f / 1024f), 2);
+        return Math.Round(bytes / 1024f / 1024f, 2);
     }
 
     /// <summary>

@@ -4,9 +4,9 @@ namespace Pelremex.Entities.Basic.Static.Extensions
 {
     public static class ModalExtensions
     {
-        public static string GetClassCSSPelremexWidth(this PelremexWidth btnType)
+        public static string GetClassCSSPelremexWidth(this PelremexWidth width)
         {
-            switch (btnType)
+            switch (width)
             {
                 case PelremexWidth.Mini:
                     return "m-mini";

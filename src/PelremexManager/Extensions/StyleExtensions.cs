@@ -20,10 +20,10 @@ namespace Pelremex.Entities.Basic.Static.Extensions
                 default: return "pelremex-button-base" + type;
             }
         }
-        public static string GetThemeStyle(this PelremexTheme btnStyle, bool Outline = false)
+        public static string GetThemeStyle(this PelremexTheme theme, bool Outline = false)
         {
             string type = Outline ? "-white-mode " : "-dark-mode ";
-            switch (btnStyle)
+            switch (theme)
             {
                 case PelremexTheme.Red: return "red" + type;
                 case PelremexTheme.Orange: return "orange" + type;
@@ -34,10 +34,10 @@ namespace Pelremex.Entities.Basic.Static.Extensions
                 default: return "default";
             }
         }
-        public static string GetBoxStyle(this PelremexStyle btnStyle, bool Outline = false)
+        public static string GetBoxStyle(this PelremexStyle boxStyle, bool Outline = false)
         {
             string type = Outline ? "-outline" : "";
-            switch (btnStyle)
+            switch (boxStyle)
             {
                 case PelremexStyle.White: return "box-white" + type;
                 case PelremexStyle.Black: return "box-black" + type;
